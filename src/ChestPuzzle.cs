@@ -18,9 +18,9 @@ public class ChestPuzzle : MonoBehaviour
     public GameObject openbutton;
     
     public void Calculate(){
-        // Text that is not a whole number makes Convert.ToInt32 throw, so nothing below runs.
-        int a = System.Convert.ToInt32(Input1.text);
-        int b = System.Convert.ToInt32(Input2.text);
+        // Text that is not a whole number reads as 0, and no whole square is 13, so the chest stays closed.
+        int.TryParse(Input1.text, out int a);
+        int.TryParse(Input2.text, out int b);
         int c = (a*a) + (b*b);
         // Signs don't matter, so -2 and 3 also open it.
         if (c == 13){

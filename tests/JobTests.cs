@@ -94,7 +94,7 @@ public class JobTests
         var blank = Scene<ChestPuzzle>();
         blank.Input1 = new InputField { text = "" };
         blank.Input2 = new InputField { text = "3" };
-        Assert.Throws<FormatException>(blank.Calculate);
+        Assert.Equal("The Chest is Closed", Printed(blank.Calculate));
         Assert.False(blank.openchest.IsActive);
 
         var wrong = Scene<ChestPuzzle>();
